@@ -1,0 +1,89 @@
+using System;
+
+namespace SoldeMex
+{
+    /// <summary>
+    /// Conversion between decimal degrees and the signed raw DDMMSS text used by the telemetry
+    /// coordinates.
+    /// </summary>
+    public class DataConversions
+    {
+        //conversion Function
+        public string ConvertToDMS(double lat,int type)
+        {
+            string retval="";
+            double secNeg;
+            double deg, min, sec;
+
+            // Despite their names, min holds whole degrees, sec holds whole minutes, and secNeg
+            // holds seconds.
+            deg = Math.Abs(lat);
+            min = Math.Abs((int)deg);
+            sec = Math.Abs((int)((deg - min) * 60));
+            secNeg = Math.Abs((((deg - min) * 60) - sec) * 60);
+
+            // Type 1 writes a two-digit degree field, which gives latitude. Any other type writes
+            // three digits, which gives longitude. Seconds are written with one decimal and then
+            // the point is dropped, so they end up in tenths. For example, 72.5 with type 1
+            // becomes "+7230000", the 8-character latitude form that CoordinateHelper accepts.
+            if (type == 1)
+            {
+            	retval = string.Format("{0,2:00}", (min));
+            	retval += string.Format("{0,2:00}", (sec));
+            	retval += string.Format("{0,3:00.0}", (secNeg));
+                retval = retval.Replace(".", "");
+                if(lat>=0)
+                {
+	                retval = "+" + retval;
+                }
+                else
+                {
+                	retval = "-" + retval;
+                }
+            }
+            else
+            {
+            	retval = string.Format("{0,3:000}", (min));
+                retval += string.Format("{0,2:00}", (sec));
+            	retval +=  string.Format("{0,3:00.0}", (secNeg));
+                retval = retval.Replace(".", "");
+                if(lat>=0)
+                {
+	                retval = "+" + retval;
+                }
+                else
+                {
+                	retval = "-" + retval;
+                }
+            }
+
+            return retval;
+        }
+
+
+        /// <summary>
+        /// Gives the initial great-circle bearing from the sensor position to the frame center, in
+        /// degrees from 0 up to but not including 360. A frame center due east on the equator gives
+        /// 90. Equal points give 0.
+        /// </summary>
+        public double AzimuthCalculation(KLVData KLVdata)
+        {
+        	//calculate the azimuth with the data available
+        	double x, y, lat1, long1, lat2, long2, retval;
+        	double toDegrees = 180 / 3.1415926535897931;
+
+            lat1 = (KLVdata.KLVSensorLatitude) / toDegrees;
+            long1 = (KLVdata.KLVSensorLongitude) / toDegrees;
+            lat2 = (KLVdata.KLVFrameCenterLatitude) / toDegrees;
+            long2 = (KLVdata.KLVFrameCenterLongitude) / toDegrees;
+
+            double dLon = long2 - long1;
+            x = Math.Sin(dLon) * Math.Cos(lat2);
+   			y = (Math.Cos(lat1) * Math.Sin(lat2)) - (Math.Sin(lat1) * Math.Cos(lat2) * Math.Cos(dLon));
+   			// Adding 360 and taking the remainder maps the result of Atan2, which lies between
+   			// -180 and 180, onto 0 to 360.
+   			retval = (((Math.Atan2(x, y) * toDegrees) + 360) % 360);
+            return retval;
+        }
+    }
+}

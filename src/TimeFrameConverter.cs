@@ -1,0 +1,151 @@
+using System;
+
+namespace SoldeMex
+{
+    public class TimeFrameConverter
+    {
+        internal const string DROP = "DROP";
+        internal const string NON = "NON";
+        internal const string PAL = "PAL";
+
+        public TimeFrameConverter()
+		{
+            
+		}
+
+        public static int TimeStampToSeconds(string timeStamp)
+        {
+            int seconds;
+            int hours = 0;
+            int minutes = 0;
+            int secs = 0;
+
+            string[] toolSplitter = timeStamp.Split(new char[] { ':' });
+
+
+            hours = Convert.ToInt32(toolSplitter[0]);
+            minutes = Convert.ToInt32(toolSplitter[1]);
+            secs = Convert.ToInt32(toolSplitter[2]);
+
+            seconds = (hours * 3600) + (minutes * 60) + (secs);
+
+            return seconds;
+        }
+
+        public static string FRAME_TO_TC(int lFrameTotal, string sDropVal)
+        {
+            if (lFrameTotal < 0)
+            {
+                lFrameTotal = lFrameTotal + TC_TO_FRAME("24:00:00:00", NON);
+            }
+            if (sDropVal.ToUpper() != DROP && sDropVal.ToUpper() != PAL)
+            {
+                sDropVal = NON;
+            }
+
+            int hr, mins, secs, frms, leftover, _mins, _hr, extra, divby, DF, NDF, TF;
+
+            if (sDropVal.ToUpper().Equals(DROP))
+            {
+                if (lFrameTotal > 1)
+                {
+                    _hr = lFrameTotal / 17982;
+                    leftover = lFrameTotal % 17982;
+                    extra = 18 * _hr;
+
+                    if (leftover < 2) _mins = 0;
+                    else _mins = 2 * ((leftover - 2) / 1798);
+
+                    TF = lFrameTotal + extra + _mins;
+                    frms = TF % 30;
+                    secs = (TF / 30) % 60;
+                    mins = ((TF / 30) / 60) % 60;
+                    hr = (((TF / 30) / 60) / 60) % 24;
+                }
+                else
+                {
+                    frms = lFrameTotal;
+                    secs = 0;
+                    mins = 0;
+                    hr = 0;
+                }
+            }
+            else
+            {
+                hr = lFrameTotal / (60 * 60 * 30);
+                leftover = lFrameTotal - hr * 60 * 60 * 30;
+                mins = leftover / (60 * 30);
+                leftover = leftover - mins * (60 * 30);
+                secs = leftover / 30;
+                frms = leftover - secs * 30;
+            }
+
+            return String.Format("{0:00}:{1:00}:{2:00}:{3:00}", hr, mins, secs, frms);
+        }
+
+        public static int TC_TO_FRAME(string sTimeCode, string sDropVal)
+        {
+            if (sTimeCode.Length < 11) { sTimeCode = "00:00:00:00"; }
+            if (sTimeCode == "--:--:--:--") { sTimeCode = "00:00:00:00"; }
+            if (sDropVal.ToUpper() != DROP && sDropVal.ToUpper() != PAL) { sDropVal = NON; }
+            int hr = Convert.ToInt32(sTimeCode.Substring(0, 2));
+            int minutes = Convert.ToInt32(sTimeCode.Substring(3, 2));
+            int sec = Convert.ToInt32(sTimeCode.Substring(6, 2));
+            int Frames = Convert.ToInt32(sTimeCode.Substring(9, 2));
+
+            if (sDropVal.ToUpper() == DROP) 
+            {
+                int hrTotFramesHolder = 0;
+                int DF = 0;
+                int NDF = 0;
+                int TF = 0;
+                int Total_Frames = 0;
+
+                //determine frames, remove drop frames.
+                hrTotFramesHolder = sec * 30;
+                hrTotFramesHolder += minutes * 60 * 30;
+                hrTotFramesHolder += hr * 60 * 60 * 30;
+
+                if (hrTotFramesHolder > (60 * 30 - 1))
+                {
+                    DF = (int)(hrTotFramesHolder / (double)(60 * 30));
+                    if (hrTotFramesHolder > (10 * 60 * 30 - 1)) //10 minute
+                    {
+                        NDF = (int)(hrTotFramesHolder / (double)(10 * 60 * 30));
+                        DF = DF - NDF;
+                    }
+                    TF = DF * 2;
+                    hrTotFramesHolder = hrTotFramesHolder - TF;
+                }
+
+                Total_Frames = hrTotFramesHolder + Frames;
+                return Total_Frames;
+            }
+            else 
+            {
+                int Total_Frames = Frames + (sec * 30) + (minutes * 60 * 30) + (hr * 60 * 60 * 30);
+                return Total_Frames;
+            }
+        }
+
+        public static double ConvertSecondsToMilliseconds(double seconds)
+        {
+            TimeSpan time = TimeSpan.FromSeconds(seconds);
+
+            return time.TotalMilliseconds;
+        }
+
+
+        public static string GetLength(string sGETLENGTHIN, string sGETLENGTHOUT)
+        {
+
+            if (sGETLENGTHIN.Equals("")) { sGETLENGTHIN = "00:00:00:00"; }
+            if (sGETLENGTHOUT.Equals("")) { sGETLENGTHOUT = "00:00:10:00"; }
+            int iFrameIn = TC_TO_FRAME(sGETLENGTHIN, NON);
+            int iFrameOut = TC_TO_FRAME(sGETLENGTHOUT, NON);
+            int iDiff = iFrameOut - iFrameIn;
+
+            return FRAME_TO_TC(iDiff, NON);
+        }
+    }
+}
