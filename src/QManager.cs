@@ -190,7 +190,7 @@ namespace SoldeMex
             //if computerName is an empty string then it is referring to a local queue path
             if (computerName.Length == 0)
             {
-                queuePath = String.Format("{0}{1}", _msmqLocalPathPrefix, queueName);
+                queuePath = String.Format("{0}{1}", _msmqLocalPathPrefix, queueName.Substring(_msmqLocalPathPrefix.Length));
             }
             else
             {
