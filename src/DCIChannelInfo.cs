@@ -550,7 +550,7 @@ namespace SoldeMex
             // so callers reading this on unchecked data should expect the exception.
             get
             {
-                return Convert.ToDateTime(scheduledStartCR);
+                return Convert.ToDateTime(scheduledEndCR);
             }
         }
 

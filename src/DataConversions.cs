@@ -20,7 +20,10 @@ namespace SoldeMex
             deg = Math.Abs(lat);
             min = Math.Abs((int)deg);
             sec = Math.Abs((int)((deg - min) * 60));
-            secNeg = Math.Abs((((deg - min) * 60) - sec) * 60);
+            secNeg = Math.Round(Math.Abs((((deg - min) * 60) - sec) * 60), 1, MidpointRounding.AwayFromZero);
+            // Seconds that round up to a whole minute carry into the minutes, and those into the degrees.
+            if (secNeg >= 60) { secNeg = 0; sec++; }
+            if (sec >= 60) { sec = 0; min++; }
 
             // Type 1 writes a two-digit degree field, which gives latitude. Any other type writes
             // three digits, which gives longitude. Seconds are written with one decimal and then

@@ -12,9 +12,10 @@ namespace SoldeMex
         private const string APPLICATION_LOG = "Application";
         private static NLog.Logger msmqLogger = NLog.LogManager.GetCurrentClassLogger();
 		/// <summary>
-		/// This field is static and shared, so concurrent failures can overwrite each other's text
+		/// Each thread has its own copy, so concurrent failures cannot overwrite each other's text
 		/// before it is logged. Only the value passed to Error is ever used.
 		/// </summary>
+		[ThreadStatic]
 		private static string _errMsg = "";
 
         internal static void LogEventError(string sSource, string eventMessage)

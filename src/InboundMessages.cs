@@ -192,10 +192,12 @@ namespace SoldeMex
 
 
                     Trace.WriteLine(string.Format("current time:{0}, last chunk time:{1},sessionid:{2}",DateTime.Now.ToString(),dcsInfo.LastSubChunkCreationDateTime.ToString(),sessionID));
-                    if (DateTime.Now.Subtract(dcsInfo.LastSubChunkCreationDateTime) > timeToWait)
+                    while (DateTime.Now.Subtract(dcsInfo.LastSubChunkCreationDateTime) > timeToWait)
                     {
                         Trace.WriteLine(string.Format("going back to queue--> current time:{0}, last chunk time:{1},sessionid:{2}", DateTime.Now.ToString(),dcsInfo.LastSubChunkCreationDateTime.ToString(), sessionID));
-                        dcsInfo = GetFirstMessageFromMSMQQueue(webInputQName, timeToWait);
+                        message = outQ.Receive(timeToWait);
+                        sessionID = ((GUICommandMessage)message.Body).InfoString;
+                        dcsInfo = (DCSChannelInfo)((GUICommandMessage)message.Body).ObjectInfo;
                     }
 
                 }

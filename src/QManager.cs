@@ -54,8 +54,8 @@ namespace SoldeMex
                     using (MessageQueue messageQueue = MessageQueue.Create(queue))
                     {
                         AccessControlList accessControlList = new AccessControlList();
-                        accessControlList.Add(new AccessControlEntry(new Trustee("Everyone"), GenericAccessRights.All, StandardAccessRights.All, AccessControlEntryType.Allow));
-                        accessControlList.Add(new AccessControlEntry(new Trustee("ANONYMOUS LOGON"), GenericAccessRights.All, StandardAccessRights.All, AccessControlEntryType.Allow));
+                        accessControlList.Add(new AccessControlEntry(new Trustee("Everyone"), GenericAccessRights.Read | GenericAccessRights.Write, StandardAccessRights.None, AccessControlEntryType.Allow));
+                        accessControlList.Add(new AccessControlEntry(new Trustee("ANONYMOUS LOGON"), GenericAccessRights.Write, StandardAccessRights.None, AccessControlEntryType.Allow));
                         messageQueue.SetPermissions(accessControlList);                        
                         messageQueue.Label = messageQueue.QueueName.ToString();
                         messageQueue.UseJournalQueue = false;                        
@@ -86,8 +86,8 @@ namespace SoldeMex
                     using (MessageQueue messageQueue = MessageQueue.Create(queue))
                     {
                         AccessControlList accessControlList = new AccessControlList();
-                        accessControlList.Add(new AccessControlEntry(new Trustee("Everyone"), GenericAccessRights.All, StandardAccessRights.All, AccessControlEntryType.Allow));
-                        accessControlList.Add(new AccessControlEntry(new Trustee("ANONYMOUS LOGON"), GenericAccessRights.All, StandardAccessRights.All, AccessControlEntryType.Allow));
+                        accessControlList.Add(new AccessControlEntry(new Trustee("Everyone"), GenericAccessRights.Read | GenericAccessRights.Write, StandardAccessRights.None, AccessControlEntryType.Allow));
+                        accessControlList.Add(new AccessControlEntry(new Trustee("ANONYMOUS LOGON"), GenericAccessRights.Write, StandardAccessRights.None, AccessControlEntryType.Allow));
                         messageQueue.SetPermissions(accessControlList);
                         messageQueue.Label = messageQueue.QueueName.ToString();
                         messageQueue.UseJournalQueue = false;
@@ -133,7 +133,7 @@ namespace SoldeMex
         {
             List<long> messages = new List<long>();
             string queuePath = CreateQueuePath(msmqComputerName, msmqPrivateQueueName);
-            string queuePathForExists = queuePath.Replace(_formatNameDirectOSMSMQPathPrefix, "");
+            string queuePathForExists = queuePath.Replace(_msmqNetworkPathPrefixPart1, "");
             if (MessageQueue.Exists(queuePathForExists))
             {
                 using (MessageQueue outQ = new MessageQueue(queuePath))
@@ -168,7 +168,7 @@ namespace SoldeMex
         public static void PurgeQueue(string msmqComputerName, string msmqPrivateQueueName)
         {
             string queuePath = CreateQueuePath(msmqComputerName, msmqPrivateQueueName);
-            string queuePathForExists = queuePath.Replace(_formatNameDirectOSMSMQPathPrefix, "");
+            string queuePathForExists = queuePath.Replace(_msmqNetworkPathPrefixPart1, "");
             if (MessageQueue.Exists(queuePathForExists))
             {
                 using (MessageQueue q = new MessageQueue(queuePath))

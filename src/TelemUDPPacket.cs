@@ -398,7 +398,7 @@ namespace SoldeMex
 	        	bool bKeyFound = false;
 	        	// The loop stops at the first known key. A value whose own characters happen to
 	        	// spell a key is cut short at that point.
-	        	while (!bKeyFound && (start_data+min_data_size) < recievedData.Length)
+	        	while (!bKeyFound && (start_data+min_data_size) <= recievedData.Length)
 	        	{
 		        	if (ContainsKey(recievedData.Substring(start_data,min_data_size)))
 		        	{
@@ -412,7 +412,7 @@ namespace SoldeMex
 	        	}
 	        	// The loop ran out before finding another key, so the last two characters are
 	        	// still data. For "Ck12", the Ck value is "12".
-	        	if(!((start_data+min_data_size) < recievedData.Length))
+	        	if(!bKeyFound)
 	        	{
 	        		bytes_read+=2;//include last data we read
 	        	}

@@ -36,7 +36,7 @@ namespace SoldeMex
         {
             if (lFrameTotal < 0)
             {
-                lFrameTotal = lFrameTotal + TC_TO_FRAME("24:00:00:00", NON);
+                lFrameTotal = lFrameTotal + TC_TO_FRAME("24:00:00:00", sDropVal);
             }
             if (sDropVal.ToUpper() != DROP && sDropVal.ToUpper() != PAL)
             {
@@ -72,12 +72,13 @@ namespace SoldeMex
             }
             else
             {
-                hr = lFrameTotal / (60 * 60 * 30);
-                leftover = lFrameTotal - hr * 60 * 60 * 30;
-                mins = leftover / (60 * 30);
-                leftover = leftover - mins * (60 * 30);
-                secs = leftover / 30;
-                frms = leftover - secs * 30;
+                int fps = sDropVal.ToUpper().Equals(PAL) ? 25 : 30;
+                hr = lFrameTotal / (60 * 60 * fps);
+                leftover = lFrameTotal - hr * 60 * 60 * fps;
+                mins = leftover / (60 * fps);
+                leftover = leftover - mins * (60 * fps);
+                secs = leftover / fps;
+                frms = leftover - secs * fps;
             }
 
             return String.Format("{0:00}:{1:00}:{2:00}:{3:00}", hr, mins, secs, frms);
@@ -123,7 +124,8 @@ namespace SoldeMex
             }
             else 
             {
-                int Total_Frames = Frames + (sec * 30) + (minutes * 60 * 30) + (hr * 60 * 60 * 30);
+                int fps = sDropVal.ToUpper() == PAL ? 25 : 30;
+                int Total_Frames = Frames + (sec * fps) + (minutes * 60 * fps) + (hr * 60 * 60 * fps);
                 return Total_Frames;
             }
         }

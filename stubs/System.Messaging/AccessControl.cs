@@ -4,14 +4,20 @@ using System.Collections.ObjectModel;
 
 namespace System.Messaging
 {
+    [Flags]
     public enum GenericAccessRights
     {
-        All,
+        None = 0,
+        Read = 1,
+        Write = 2,
+        All = 4,
     }
 
+    [Flags]
     public enum StandardAccessRights
     {
-        All,
+        None = 0,
+        All = 1,
     }
 
     public enum AccessControlEntryType

@@ -27,8 +27,15 @@ namespace System.Messaging
 
         #region Queues of the store
 
+        /// <summary>
+        /// Takes a path name only: whether a queue behind a format name exists cannot be told.
+        /// </summary>
         public static bool Exists(string path)
         {
+            if (path.StartsWith("FormatName:", StringComparison.OrdinalIgnoreCase))
+            {
+                throw new InvalidOperationException(string.Format("Cannot tell whether the queue of format name '{0}' exists.", path));
+            }
             lock (QueueStore.Lock)
             {
                 return QueueStore.Queues.ContainsKey(QueueStore.NameOf(path));

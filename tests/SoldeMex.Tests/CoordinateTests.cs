@@ -25,6 +25,7 @@ namespace SoldeMex.Tests
             Assert.Equal(0, CoordinateHelper.DMStoDD("+723000"));
             Assert.Equal("-12215300", conversions.ConvertToDMS(-122.2583333333, 0));
             Assert.Equal("-0730000", conversions.ConvertToDMS(-7.5, 1));
+            Assert.Equal("+1006000", conversions.ConvertToDMS(10.1, 1));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Messaging;
+using System.Threading;
 using Xunit;
 
 namespace SoldeMex.Tests
@@ -71,6 +72,30 @@ namespace SoldeMex.Tests
 
             Assert.Equal("Fresh", received.BaseISCI);
             Assert.Empty(InboundMessages.GetAllLookupIDsByQueueName(queue));
+        }
+
+        [Fact]
+        public void FirstMessagePassesOverADeepBacklogOfStaleChannels()
+        {
+            string queue = TestQueues.Create("StaleBacklog");
+            DCSChannelInfo stale = TestQueues.Channel(0, "Stale");
+            stale.LastSubChunkCreationDateTime = DateTime.Now.AddHours(-1);
+            for (int i = 0; i < 3000; i++)
+            {
+                _outbound.SendGUICommandReplayRecordingMsg(stale, queue, "session-1");
+            }
+            DCSChannelInfo fresh = TestQueues.Channel(0, "Fresh");
+            fresh.LastSubChunkCreationDateTime = DateTime.Now;
+            _outbound.SendGUICommandReplayRecordingMsg(fresh, queue, "session-1");
+            DCSChannelInfo received = null;
+
+            // A small stack, as a service's worker thread may have, holds the wait only if the
+            // stale messages are passed over without a call for each.
+            Thread reader = new Thread(() => received = _inbound.GetFirstMessageFromMSMQQueue(queue, TimeSpan.FromMinutes(1)), 256 * 1024);
+            reader.Start();
+            reader.Join();
+
+            Assert.Equal("Fresh", received.BaseISCI);
         }
 
         [Fact]

@@ -192,6 +192,8 @@ namespace SoldeMex.Tests
             string queue = TestQueues.Create("ProductGenerator");
             DCIChannelInfo chunkChannel = new DCIChannelInfo();
             chunkChannel.ChannelNumber = 5;
+            chunkChannel.ScheduledStartCR = "2026-12-13 10:00:00";
+            chunkChannel.ScheduledEndCR = "2026-12-13 11:00:00";
             ProductInfo product = new ProductInfo();
             product.FrmtFileName = "clip.mp4";
 
@@ -205,6 +207,7 @@ namespace SoldeMex.Tests
                 (1, "PRDCT_GNRTR_CREATE_JPG_FROM_PRODUCT"),
                 (2, "PRDCT_GNRTR_CREATE_CLIP"));
             Assert.Equal(5, ((DCIChannelInfo)((PrdctGnrtrCmdCntrlMessage)messages[0].Body).ObjectInfo).ChannelNumber);
+            Assert.Equal(new DateTime(2026, 12, 13, 11, 0, 0), ((DCIChannelInfo)((PrdctGnrtrCmdCntrlMessage)messages[0].Body).ObjectInfo).RecordEndTime);
             Assert.Equal("clip.mp4", ((ProductInfo)((PrdctGnrtrCmdCntrlMessage)messages[2].Body).ObjectInfo).FrmtFileName);
         }
 

@@ -27,9 +27,18 @@ namespace SoldeMex.Tests
         }
 
         [Fact]
+        public void PalCountsTwentyFiveFramesASecond()
+        {
+            Assert.Equal(90000, TimeFrameConverter.TC_TO_FRAME("01:00:00:00", "PAL"));
+            Assert.Equal("01:00:00:24", TimeFrameConverter.FRAME_TO_TC(90024, "pal"));
+        }
+
+        [Fact]
         public void NegativeFramesWrapAndEmptyLengthsTakeDefaults()
         {
             Assert.Equal("23:59:59:29", TimeFrameConverter.FRAME_TO_TC(-1, "NON"));
+            Assert.Equal("23:59:59:29", TimeFrameConverter.FRAME_TO_TC(-1, "DROP"));
+            Assert.Equal("23:59:59:24", TimeFrameConverter.FRAME_TO_TC(-1, "PAL"));
             Assert.Equal("00:00:10:00", TimeFrameConverter.GetLength("", ""));
             Assert.False(VideoTimeHelper.ValidateVT("123456"));
         }
