@@ -63,23 +63,6 @@ namespace SoldeMex.Tests
             string queue = TestQueues.Create("Stale");
             DCSChannelInfo stale = TestQueues.Channel(0, "Stale");
             stale.LastSubChunkCreationDateTime = DateTime.Now.AddHours(-1);
-            DCSChannelInfo fresh = TestQueues.Channel(0, "Fresh");
-            fresh.LastSubChunkCreationDateTime = DateTime.Now;
-            _outbound.SendGUICommandReplayRecordingMsg(stale, queue, "session-1");
-            _outbound.SendGUICommandReplayRecordingMsg(fresh, queue, "session-1");
-
-            DCSChannelInfo received = _inbound.GetFirstMessageFromMSMQQueue(queue, TimeSpan.FromMinutes(1));
-
-            Assert.Equal("Fresh", received.BaseISCI);
-            Assert.Empty(InboundMessages.GetAllLookupIDsByQueueName(queue));
-        }
-
-        [Fact]
-        public void FirstMessagePassesOverADeepBacklogOfStaleChannels()
-        {
-            string queue = TestQueues.Create("StaleBacklog");
-            DCSChannelInfo stale = TestQueues.Channel(0, "Stale");
-            stale.LastSubChunkCreationDateTime = DateTime.Now.AddHours(-1);
             for (int i = 0; i < 3000; i++)
             {
                 _outbound.SendGUICommandReplayRecordingMsg(stale, queue, "session-1");
@@ -96,6 +79,7 @@ namespace SoldeMex.Tests
             reader.Join();
 
             Assert.Equal("Fresh", received.BaseISCI);
+            Assert.Empty(InboundMessages.GetAllLookupIDsByQueueName(queue));
         }
 
         [Fact]
