@@ -60,8 +60,7 @@ namespace System.Messaging
         {
             lock (QueueStore.Lock)
             {
-                QueueStore.Find(path);
-                QueueStore.Queues.Remove(QueueStore.NameOf(path));
+                QueueStore.Queues.Remove(QueueStore.Find(path).Name);
                 Monitor.PulseAll(QueueStore.Lock);
             }
         }
