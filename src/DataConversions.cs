@@ -12,18 +12,16 @@ namespace SoldeMex
         public string ConvertToDMS(double lat,int type)
         {
             string retval="";
-            double secNeg;
-            double deg, min, sec;
+            double seconds;
+            double deg, wholeDegrees, wholeMinutes;
 
-            // Despite their names, min holds whole degrees, sec holds whole minutes, and secNeg
-            // holds seconds.
             deg = Math.Abs(lat);
-            min = Math.Abs((int)deg);
-            sec = Math.Abs((int)((deg - min) * 60));
-            secNeg = Math.Round(Math.Abs((((deg - min) * 60) - sec) * 60), 1, MidpointRounding.AwayFromZero);
+            wholeDegrees = Math.Abs((int)deg);
+            wholeMinutes = Math.Abs((int)((deg - wholeDegrees) * 60));
+            seconds = Math.Round(Math.Abs((((deg - wholeDegrees) * 60) - wholeMinutes) * 60), 1, MidpointRounding.AwayFromZero);
             // Seconds that round up to a whole minute carry into the minutes, and those into the degrees.
-            if (secNeg >= 60) { secNeg = 0; sec++; }
-            if (sec >= 60) { sec = 0; min++; }
+            if (seconds >= 60) { seconds = 0; wholeMinutes++; }
+            if (wholeMinutes >= 60) { wholeMinutes = 0; wholeDegrees++; }
 
             // Type 1 writes a two-digit degree field, which gives latitude. Any other type writes
             // three digits, which gives longitude. Seconds are written with one decimal and then
@@ -31,9 +29,9 @@ namespace SoldeMex
             // becomes "+7230000", the 8-character latitude form that CoordinateHelper accepts.
             if (type == 1)
             {
-            	retval = string.Format("{0,2:00}", (min));
-            	retval += string.Format("{0,2:00}", (sec));
-            	retval += string.Format("{0,3:00.0}", (secNeg));
+            	retval = string.Format("{0,2:00}", (wholeDegrees));
+            	retval += string.Format("{0,2:00}", (wholeMinutes));
+            	retval += string.Format("{0,3:00.0}", (seconds));
                 retval = retval.Replace(".", "");
                 if(lat>=0)
                 {
@@ -46,9 +44,9 @@ namespace SoldeMex
             }
             else
             {
-            	retval = string.Format("{0,3:000}", (min));
-                retval += string.Format("{0,2:00}", (sec));
-            	retval +=  string.Format("{0,3:00.0}", (secNeg));
+            	retval = string.Format("{0,3:000}", (wholeDegrees));
+                retval += string.Format("{0,2:00}", (wholeMinutes));
+            	retval +=  string.Format("{0,3:00.0}", (seconds));
                 retval = retval.Replace(".", "");
                 if(lat>=0)
                 {
@@ -73,7 +71,7 @@ namespace SoldeMex
         {
         	//calculate the azimuth with the data available
         	double x, y, lat1, long1, lat2, long2, retval;
-        	double toDegrees = 180 / 3.1415926535897931;
+        	double toDegrees = 180 / Math.PI;
 
             lat1 = (KLVdata.KLVSensorLatitude) / toDegrees;
             long1 = (KLVdata.KLVSensorLongitude) / toDegrees;
