@@ -16,9 +16,8 @@ namespace SoldeMex
             // digits), latitude is 8 (2 degree digits).
             bool isValid = false;
             int numeric;
-            // The test against 0 matches the enum member whose value is 0, which the doc comment
-            // calls longitude. A null string throws on Length.
-            if ((coordinateType == 0  && rawDDMMSS.Length == 9) ||
+            // A null string throws on Length.
+            if ((coordinateType == CoordinateType.Longitude && rawDDMMSS.Length == 9) ||
                (coordinateType == CoordinateType.Latitude && rawDDMMSS.Length == 8))
             {
                 //checking numeric value.. integer parser will crash on values that start with alpha so try to simulate a value here
@@ -58,7 +57,7 @@ namespace SoldeMex
                 // Eight digits after the sign are read as longitude (DDD MM SSS) and seven as
                 // latitude (DD MM SSS). The last three digits are tenths of a second. For example,
                 // "+7230000" gives 72 + 30/60 = 72.5.
-                if (rawNoLeader.ToString().Length == 8)//long
+                if (rawNoLeader.Length == 8)//long
                 { 
                     if (double.TryParse(rawNoLeader.Substring(0, 3), out rawValue) &&
                         double.TryParse(rawNoLeader.Substring(3, 2), out mins) &&
@@ -68,7 +67,7 @@ namespace SoldeMex
                         parseSucessful = true;
                     }
                 }
-                else if (rawNoLeader.ToString().Length == 7)//must me Lat
+                else if (rawNoLeader.Length == 7)//must me Lat
                 {
                     if (double.TryParse(rawNoLeader.Substring(0, 2), out rawValue) &&
                         double.TryParse(rawNoLeader.Substring(2, 2), out mins) &&
