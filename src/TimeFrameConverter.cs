@@ -20,12 +20,12 @@ namespace SoldeMex
             int minutes = 0;
             int secs = 0;
 
-            string[] toolSplitter = timeStamp.Split(new char[] { ':' });
+            string[] timeParts = timeStamp.Split(new char[] { ':' });
 
 
-            hours = Convert.ToInt32(toolSplitter[0]);
-            minutes = Convert.ToInt32(toolSplitter[1]);
-            secs = Convert.ToInt32(toolSplitter[2]);
+            hours = Convert.ToInt32(timeParts[0]);
+            minutes = Convert.ToInt32(timeParts[1]);
+            secs = Convert.ToInt32(timeParts[2]);
 
             seconds = (hours * 3600) + (minutes * 60) + (secs);
 
@@ -43,20 +43,20 @@ namespace SoldeMex
                 sDropVal = NON;
             }
 
-            int hr, mins, secs, frms, leftover, _mins, _hr, extra, divby, DF, NDF, TF;
+            int hr, mins, secs, frms, leftover, droppedInLastBlock, tenMinuteBlocks, extra, TF;
 
             if (sDropVal.ToUpper().Equals(DROP))
             {
                 if (lFrameTotal > 1)
                 {
-                    _hr = lFrameTotal / 17982;
+                    tenMinuteBlocks = lFrameTotal / 17982;
                     leftover = lFrameTotal % 17982;
-                    extra = 18 * _hr;
+                    extra = 18 * tenMinuteBlocks;
 
-                    if (leftover < 2) _mins = 0;
-                    else _mins = 2 * ((leftover - 2) / 1798);
+                    if (leftover < 2) droppedInLastBlock = 0;
+                    else droppedInLastBlock = 2 * ((leftover - 2) / 1798);
 
-                    TF = lFrameTotal + extra + _mins;
+                    TF = lFrameTotal + extra + droppedInLastBlock;
                     frms = TF % 30;
                     secs = (TF / 30) % 60;
                     mins = ((TF / 30) / 60) % 60;
@@ -109,10 +109,10 @@ namespace SoldeMex
 
                 if (hrTotFramesHolder > (60 * 30 - 1))
                 {
-                    DF = (int)(hrTotFramesHolder / (double)(60 * 30));
+                    DF = hrTotFramesHolder / (60 * 30);
                     if (hrTotFramesHolder > (10 * 60 * 30 - 1)) //10 minute
                     {
-                        NDF = (int)(hrTotFramesHolder / (double)(10 * 60 * 30));
+                        NDF = hrTotFramesHolder / (10 * 60 * 30);
                         DF = DF - NDF;
                     }
                     TF = DF * 2;
