@@ -45,8 +45,6 @@ namespace SoldeMex
 
         public static bool EnsureQueueExists(string queue) {
             
-            string error = "";
-            
             try{
                 QManager.EnsureQueueIsRemoved(queue);
                 if (!MessageQueue.Exists(queue))
@@ -57,7 +55,7 @@ namespace SoldeMex
                         accessControlList.Add(new AccessControlEntry(new Trustee("Everyone"), GenericAccessRights.Read | GenericAccessRights.Write, StandardAccessRights.None, AccessControlEntryType.Allow));
                         accessControlList.Add(new AccessControlEntry(new Trustee("ANONYMOUS LOGON"), GenericAccessRights.Write, StandardAccessRights.None, AccessControlEntryType.Allow));
                         messageQueue.SetPermissions(accessControlList);                        
-                        messageQueue.Label = messageQueue.QueueName.ToString();
+                        messageQueue.Label = messageQueue.QueueName;
                         messageQueue.UseJournalQueue = false;                        
                         messageQueue.DefaultPropertiesToSend.Recoverable = true;
                         messageQueue.DenySharedReceive = false;
@@ -77,8 +75,6 @@ namespace SoldeMex
         public static bool EnsureQueueExistsWithOutRemoving(string queue)
         {
 
-            string error = "";
-
             try
             {
                 if (!MessageQueue.Exists(queue))
@@ -89,7 +85,7 @@ namespace SoldeMex
                         accessControlList.Add(new AccessControlEntry(new Trustee("Everyone"), GenericAccessRights.Read | GenericAccessRights.Write, StandardAccessRights.None, AccessControlEntryType.Allow));
                         accessControlList.Add(new AccessControlEntry(new Trustee("ANONYMOUS LOGON"), GenericAccessRights.Write, StandardAccessRights.None, AccessControlEntryType.Allow));
                         messageQueue.SetPermissions(accessControlList);
-                        messageQueue.Label = messageQueue.QueueName.ToString();
+                        messageQueue.Label = messageQueue.QueueName;
                         messageQueue.UseJournalQueue = false;
                         messageQueue.DefaultPropertiesToSend.Recoverable = true;
                         messageQueue.DenySharedReceive = false;
@@ -186,7 +182,7 @@ namespace SoldeMex
         {
             string queuePath = "";
             string queueName = privateQueueName.ToLower();
-            int nameLenth = queueName.Length - 1;
+            int nameLength = queueName.Length - 1;
             //if computerName is an empty string then it is referring to a local queue path
             if (computerName.Length == 0)
             {
@@ -194,7 +190,7 @@ namespace SoldeMex
             }
             else
             {
-                queuePath = String.Format("{0}{1}{2}", _msmqNetworkPathPrefixPart1, computerName, queueName.Substring(1, nameLenth));
+                queuePath = String.Format("{0}{1}{2}", _msmqNetworkPathPrefixPart1, computerName, queueName.Substring(1, nameLength));
             }
             return queuePath;
         }
@@ -204,9 +200,9 @@ namespace SoldeMex
         {
             string queuePath ="";
             string queueName = privateQueueName.ToLower();
-            int nameLenth = queueName.Length - 1;
+            int nameLength = queueName.Length - 1;
             
-            queuePath = String.Format("{0}{1}{2}", _msmqComputerIPPrefixPart1, computerIP, queueName.Substring(1, nameLenth));
+            queuePath = String.Format("{0}{1}{2}", _msmqComputerIPPrefixPart1, computerIP, queueName.Substring(1, nameLength));
             
             
             return queuePath;
