@@ -1311,9 +1311,7 @@ namespace SoldeMex
                 // Message body
                 hashtable.Add("queueName", Qname);
                 hashtable.Add("objectInfo", ChannelInfo);
-                // A literal is used here in place of the text placeholder constant. The result is
-                // the same string value.
-                hashtable.Add("infoString", "");
+                hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
                 hashtable.Add("messageLabel", messageLabel);
                 hashtable.Add("systemsServiceID", INTEGER_PARAMETER_VALUE_NOT_USED);
@@ -1347,7 +1345,7 @@ namespace SoldeMex
                 // Message body
                 hashtable.Add("queueName", Qname);
                 hashtable.Add("objectInfo", ChannelInfo);
-                hashtable.Add("infoString", "");
+                hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
                 hashtable.Add("messageLabel", messageLabel);
                 hashtable.Add("systemsServiceID", INTEGER_PARAMETER_VALUE_NOT_USED);
