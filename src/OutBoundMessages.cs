@@ -30,7 +30,6 @@ namespace SoldeMex
         public void SendTelemetryDataToDBAccessMsg(string Qname, DCSChannelInfo channelInfo, string InfoString)
         {
             string ErrMessage = "";
-            string QName = Qname;
             // Read before the try block, so the machine name is ready for the error text even when
             // building the body fails.
             string MachineName = System.Environment.MachineName;
@@ -48,7 +47,7 @@ namespace SoldeMex
                 // Renaming the member changes the label that goes out with the message.
                 string messageLabel = DBAccessInfoUpdateMessageType.DB_IU_TELEMETRY_DATA.ToString();
                 // Message body
-                hashtable.Add("queueName", QName);
+                hashtable.Add("queueName", Qname);
                 // This entry is stored as an object reference in the table. How it is serialized
                 // onto the queue is left to MSMQHelper.
                 hashtable.Add("objectInfo", channelInfo);
@@ -73,7 +72,7 @@ namespace SoldeMex
                 // message>', Private Queue: '<queue>' on '<machine>' computer. It is the only
                 // record of the failure.
                 ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendTelemetryDataToDBAccessMsg",
-                ex.Message, QName, MachineName);
+                ex.Message, Qname, MachineName);
                 // Logging uses the class-wide source name. Any exception thrown by the logger
                 // itself is not caught here and reaches the caller.
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
@@ -87,7 +86,6 @@ namespace SoldeMex
         public void SendServiceInitConfigMsg(System.Collections.Generic.List<SoldeMex.ServiceInfo> serviceConfig, int SystemsServiceUniqueID, string Qname)
         {
             string ErrMessage = "";
-            string QName = Qname;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -95,7 +93,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_SET_CONFIG_PARAMETERS;
                 string messageLabel = ServiceControlMessageType.SERVICE_CONTROL_SET_CONFIG_PARAMETERS.ToString();
                 // Message body
-                hashtable.Add("queueName", QName);
+                hashtable.Add("queueName", Qname);
                 // The full list goes as one object. An empty list is sent as it is, and no
                 // per-item message is made.
                 hashtable.Add("objectInfo", serviceConfig);
@@ -113,7 +111,7 @@ namespace SoldeMex
             catch (System.Exception ex)
             {
                 ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendServiceInitConfigMsg",
-                ex.Message, QName, MachineName);
+                ex.Message, Qname, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -125,7 +123,6 @@ namespace SoldeMex
         public void SendACKServiceInitConfigMsg(SoldeMex.ServiceInfo serviceConfig, string DirectorSrvcMSIQlName)
         {
             string ErrMessage = "";
-            string QName = DirectorSrvcMSIQlName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -138,7 +135,7 @@ namespace SoldeMex
                 // a plain set-config message carries.
                 string messageLabel = ServiceControlMessageACKType.SERVICE_CONTROL_ACK_SET_CONFIG_PARAMETERS.ToString();
                 // Message body
-                hashtable.Add("queueName", QName);
+                hashtable.Add("queueName", DirectorSrvcMSIQlName);
                 hashtable.Add("objectInfo", serviceConfig);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -152,7 +149,7 @@ namespace SoldeMex
             catch (System.Exception ex)
             {
                 ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendACKServiceInitConfigMsg",
-                ex.Message, QName, MachineName);
+                ex.Message, DirectorSrvcMSIQlName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -199,7 +196,6 @@ namespace SoldeMex
         public void SendProcessorStatusMessage(SoldeMex.DCSChannelInfo ChanInfo, SoldeMex.ServiceInfo serviceInfo, string Info, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -207,7 +203,7 @@ namespace SoldeMex
                 int messageType = (int)MonitorStatsMessageType.SERVICE_PROCESSOR_INFO;
                 string messageLabel = MonitorStatsMessageType.SERVICE_PROCESSOR_INFO.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", OBJECT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 // This is the only body in the class with an eighth key, "channelInfo". Here
@@ -236,7 +232,6 @@ namespace SoldeMex
         public void SendInfoMessage(string Msg, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -244,7 +239,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_INFORMATION;
                 string messageLabel = ServiceControlMessageType.SERVICE_CONTROL_INFORMATION.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", OBJECT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("infoString", Msg);
                 hashtable.Add("messageType", messageType);
@@ -270,7 +265,6 @@ namespace SoldeMex
         public void SendRequestConfigParameters(SoldeMex.ServiceInfo serviceConfig, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -278,7 +272,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_RESEND_CONFIG_PARAMETERS;
                 string messageLabel = ServiceControlMessageType.SERVICE_CONTROL_RESEND_CONFIG_PARAMETERS.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", serviceConfig);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -305,7 +299,6 @@ namespace SoldeMex
         public void SendServiceStartedMsgToServiceManager(System.Collections.Generic.List<SoldeMex.DCSChannelInfo> ChanInfo, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -313,7 +306,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_START;
                 string messageLabel = ServiceControlMessageType.SERVICE_CONTROL_START.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", ChanInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -339,7 +332,6 @@ namespace SoldeMex
         public void SendServiceStopProcessingMsg(string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -347,7 +339,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_STOP;
                 string messageLabel = ServiceControlMessageType.SERVICE_CONTROL_STOP.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", OBJECT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -374,7 +366,6 @@ namespace SoldeMex
         public void SendChannelProcessingWorkerStartMsg(SoldeMex.DCSChannelInfo channelInfo, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -382,7 +373,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_START;
                 string messageLabel = ServiceControlMessageType.SERVICE_CONTROL_START.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -408,7 +399,6 @@ namespace SoldeMex
         public void SendChannelProcessingWorkerStopMsg(string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -416,7 +406,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_STOP;
                 string messageLabel = ServiceControlMessageType.SERVICE_CONTROL_STOP.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", OBJECT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -442,7 +432,6 @@ namespace SoldeMex
         public void SendChannelProcessingWorkerStartRecordingMsg(SoldeMex.DCSChannelInfo channelInfo, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -450,7 +439,7 @@ namespace SoldeMex
                 int messageType = (int)ChannelProcessingMessageType.CHAN_PROCESS_START_RECORD;
                 string messageLabel = ChannelProcessingMessageType.CHAN_PROCESS_START_RECORD.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -475,7 +464,6 @@ namespace SoldeMex
         public void SendChannelProcessingWorkerStopRecordingMsg(SoldeMex.DCSChannelInfo channelInfo, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -483,7 +471,7 @@ namespace SoldeMex
                 int messageType = (int)ChannelProcessingMessageType.CHAN_PROCESS_STOP_RECORD;
                 string messageLabel = ChannelProcessingMessageType.CHAN_PROCESS_STOP_RECORD.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -509,7 +497,6 @@ namespace SoldeMex
         public void SendChannelProcessingRetaskingRstrmrBitrateMsg(SoldeMex.DCSChannelInfo channelInfo, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -517,7 +504,7 @@ namespace SoldeMex
                 int messageType = (int)ChannelProcessingMessageType.CHAN_PROCESS_RETASKING_RSTRMR_BITRATE;
                 string messageLabel = ChannelProcessingMessageType.CHAN_PROCESS_RETASKING_RSTRMR_BITRATE.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -543,7 +530,6 @@ namespace SoldeMex
         public void SendChannelProcessingSyncONMsg(SoldeMex.DCSChannelInfo channelInfo, string InfoString, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -551,7 +537,7 @@ namespace SoldeMex
                 int messageType = (int)ChannelProcessingMessageType.CHAN_PROCESS_SYNC_ON;
                 string messageLabel = ChannelProcessingMessageType.CHAN_PROCESS_SYNC_ON.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", InfoString);
                 hashtable.Add("messageType", messageType);
@@ -576,7 +562,6 @@ namespace SoldeMex
         public void SendChannelProcessingSyncOFFMsg(SoldeMex.DCSChannelInfo channelInfo, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -584,7 +569,7 @@ namespace SoldeMex
                 int messageType = (int)ChannelProcessingMessageType.CHAN_PROCESS_SYNC_OFF;
                 string messageLabel = ChannelProcessingMessageType.CHAN_PROCESS_SYNC_OFF.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -610,7 +595,6 @@ namespace SoldeMex
         public void SendChannelProcessingStartSupportProcMsg(string QName, object channelInfo)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -618,7 +602,7 @@ namespace SoldeMex
                 int messageType = (int)ChannelProcessingMessageType.CHAN_PROCESS_START_SUPPORT_PROCESS;
                 string messageLabel = ChannelProcessingMessageType.CHAN_PROCESS_START_SUPPORT_PROCESS.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -644,7 +628,6 @@ namespace SoldeMex
         public void SendACKServiceStartedMsg(SoldeMex.ServiceInfo serviceConfig, string DirectorSrvcMSIQlName)
         {
             string ErrMessage = "";
-            string Qname = DirectorSrvcMSIQlName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -654,7 +637,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_START;
                 string messageLabel = ServiceControlMessageACKType.SERVICE_CONTROL_ACK_START.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", DirectorSrvcMSIQlName);
                 hashtable.Add("objectInfo", serviceConfig);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -668,7 +651,7 @@ namespace SoldeMex
             catch (System.Exception ex)
             {
                 ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendACKServiceStartedMsg",
-                ex.Message, Qname, MachineName);
+                ex.Message, DirectorSrvcMSIQlName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -680,7 +663,6 @@ namespace SoldeMex
         public void SendGUICommandStartRecordMsg(SoldeMex.DCSChannelInfo channelInfo, string DirectorGUIInputQName)
         {
             string ErrMessage = "";
-            string Qname = DirectorGUIInputQName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -688,7 +670,7 @@ namespace SoldeMex
                 int messageType = (int)GUICommandMessageType.GUI_COMMAND_START_RECORDING;
                 string messageLabel = GUICommandMessageType.GUI_COMMAND_START_RECORDING.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", DirectorGUIInputQName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -701,7 +683,7 @@ namespace SoldeMex
             }
             catch (System.Exception ex)
             {
-                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandStartRecordMsg", ex.Message, Qname, MachineName);
+                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandStartRecordMsg", ex.Message, DirectorGUIInputQName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -713,7 +695,6 @@ namespace SoldeMex
         public void SendGUICommandSourceUDPChangedMsg(SoldeMex.DCSChannelInfo channelInfo, string DirectorGUIInputQName)
         {
             string ErrMessage = "";
-            string Qname = DirectorGUIInputQName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -721,7 +702,7 @@ namespace SoldeMex
                 int messageType = (int)GUICommandMessageType.GUI_COMMAND_SOURCE_UDP_CHANGED;
                 string messageLabel = GUICommandMessageType.GUI_COMMAND_SOURCE_UDP_CHANGED.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", DirectorGUIInputQName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -734,7 +715,7 @@ namespace SoldeMex
             }
             catch (System.Exception ex)
             {
-                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandSourceUDPChangedMsg", ex.Message, Qname, MachineName);
+                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandSourceUDPChangedMsg", ex.Message, DirectorGUIInputQName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -745,7 +726,6 @@ namespace SoldeMex
         public void SendGUICommandRestreamerBitrateChangedMsg(SoldeMex.DCSChannelInfo channelInfo, string DirectorGUIInputQName)
         {
             string ErrMessage = "";
-            string Qname = DirectorGUIInputQName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -753,7 +733,7 @@ namespace SoldeMex
                 int messageType = (int)GUICommandMessageType.GUI_COMMAND_RESTREAMER_BITRATE_CHANGED;
                 string messageLabel = GUICommandMessageType.GUI_COMMAND_RESTREAMER_BITRATE_CHANGED.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", DirectorGUIInputQName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -766,7 +746,7 @@ namespace SoldeMex
             }
             catch (System.Exception ex)
             {
-                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandRestreamerBitrateChangedMsg", ex.Message, Qname, MachineName);
+                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandRestreamerBitrateChangedMsg", ex.Message, DirectorGUIInputQName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -777,7 +757,6 @@ namespace SoldeMex
         public void SendGUICommandStopRecordMsg(SoldeMex.DCSChannelInfo channelInfo, string DirectorGUIInputQName)
         {
             string ErrMessage = "";
-            string Qname = DirectorGUIInputQName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -785,7 +764,7 @@ namespace SoldeMex
                 int messageType = (int)GUICommandMessageType.GUI_COMMAND_STOP_RECORDING;
                 string messageLabel = GUICommandMessageType.GUI_COMMAND_STOP_RECORDING.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", DirectorGUIInputQName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -798,7 +777,7 @@ namespace SoldeMex
             }
             catch (System.Exception ex)
             {
-                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandStopRecordMsg", ex.Message, Qname, MachineName);
+                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandStopRecordMsg", ex.Message, DirectorGUIInputQName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -810,7 +789,6 @@ namespace SoldeMex
         public void SendGUICommandReplayRecordingMsg(SoldeMex.DCSChannelInfo channelInfo, string WebInputQName, string sessionID)
         {
             string ErrMessage = "";
-            string Qname = WebInputQName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -818,7 +796,7 @@ namespace SoldeMex
                 int messageType = (int)GUICommandMessageType.GUI_COMMAND_REPLAY_RECORDING;
                 string messageLabel = GUICommandMessageType.GUI_COMMAND_REPLAY_RECORDING.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", WebInputQName);
                 hashtable.Add("objectInfo", channelInfo);
                 // The session id uses the text slot, so a receiver reads it from "infoString" and
                 // not from a dedicated key.
@@ -833,7 +811,7 @@ namespace SoldeMex
             }
             catch (System.Exception ex)
             {
-                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandReplayRecordingMsg", ex.Message, Qname, MachineName);
+                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandReplayRecordingMsg", ex.Message, WebInputQName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -844,7 +822,6 @@ namespace SoldeMex
         public void SendGUICommandResyncRecordingMsg(SoldeMex.DCSChannelInfo channelInfo, string DirectorGUIInputQName, string sessionID)
         {
             string ErrMessage = "";
-            string Qname = DirectorGUIInputQName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -852,7 +829,7 @@ namespace SoldeMex
                 int messageType = (int)GUICommandMessageType.GUI_COMMAND_RESYNC_RECORDING;
                 string messageLabel = GUICommandMessageType.GUI_COMMAND_RESYNC_RECORDING.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", DirectorGUIInputQName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", sessionID);
                 hashtable.Add("messageType", messageType);
@@ -865,7 +842,7 @@ namespace SoldeMex
             }
             catch (System.Exception ex)
             {
-                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandResyncRecordingMsg", ex.Message, Qname, MachineName);
+                ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendGUICommandResyncRecordingMsg", ex.Message, DirectorGUIInputQName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -877,7 +854,6 @@ namespace SoldeMex
         public void SendIamAliveMessage(string HSInputQName)
         {
             string ErrMessage = "";
-            string Qname = HSInputQName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -885,7 +861,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageType.SERVICE_CONTROL_PROCESS_IS_RUNNING;
                 string messageLabel = ServiceControlMessageType.SERVICE_CONTROL_PROCESS_IS_RUNNING.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", HSInputQName);
                 hashtable.Add("objectInfo", OBJECT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -899,7 +875,7 @@ namespace SoldeMex
             catch (System.Exception ex)
             {
                 ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendIamAliveMessage",
-                ex.Message, Qname, MachineName);
+                ex.Message, HSInputQName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -911,7 +887,6 @@ namespace SoldeMex
         public void SendUpdateDBWithChunkFinishedRecordingMessage(string QName, object rawChunkInfo)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -919,7 +894,7 @@ namespace SoldeMex
                 int messageType = (int)DBAccessInfoUpdateMessageType.DB_IU_ASSET_INGEST_CHUNK_FINISHED_RECORD;
                 string messageLabel = DBAccessInfoUpdateMessageType.DB_IU_ASSET_INGEST_CHUNK_FINISHED_RECORD.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", rawChunkInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -944,7 +919,6 @@ namespace SoldeMex
         public void SendUpdateDBWithNewRecordingAssetMessage(string QName, object rawChunkInfo)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -952,7 +926,7 @@ namespace SoldeMex
                 int messageType = (int)DBAccessInfoUpdateMessageType.DB_IU_ASSET_INGEST_ADD_RECORDING_ASSET;
                 string messageLabel = DBAccessInfoUpdateMessageType.DB_IU_ASSET_INGEST_ADD_RECORDING_ASSET.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", rawChunkInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -978,7 +952,6 @@ namespace SoldeMex
         public void SendUpdateDBWithNewRawRecordingAssetMessage(string QName, object rawChunkInfo)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -986,7 +959,7 @@ namespace SoldeMex
                 int messageType = (int)DBAccessInfoUpdateMessageType.DB_IU_RAW_ASSET_INGEST_ADD_RECORDING_ASSET;
                 string messageLabel = DBAccessInfoUpdateMessageType.DB_IU_RAW_ASSET_INGEST_ADD_RECORDING_ASSET.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", rawChunkInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1011,7 +984,6 @@ namespace SoldeMex
         public void SendCreateImageFromChunkMessage(string QName, object channelInfo)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1019,7 +991,7 @@ namespace SoldeMex
                 int messageType = (int)PrdctGnrtrCmdCntrlMessageType.PRDCT_GNRTR_CREATE_JPG_FROM_CHUNK;
                 string messageLabel = PrdctGnrtrCmdCntrlMessageType.PRDCT_GNRTR_CREATE_JPG_FROM_CHUNK.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", channelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1044,7 +1016,6 @@ namespace SoldeMex
         public void SendCreateImageFromProductMessage(string QName, SoldeMex.ProductInfo productItem)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1052,7 +1023,7 @@ namespace SoldeMex
                 int messageType = (int)PrdctGnrtrCmdCntrlMessageType.PRDCT_GNRTR_CREATE_JPG_FROM_PRODUCT;
                 string messageLabel = PrdctGnrtrCmdCntrlMessageType.PRDCT_GNRTR_CREATE_JPG_FROM_PRODUCT.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", productItem);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1077,7 +1048,6 @@ namespace SoldeMex
         public void SendNewProductItemToProductGenerator(string QName, SoldeMex.ProductInfo listItem)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1085,7 +1055,7 @@ namespace SoldeMex
                 int messageType = (int)PrdctGnrtrCmdCntrlMessageType.PRDCT_GNRTR_CREATE_CLIP;
                 string messageLabel = PrdctGnrtrCmdCntrlMessageType.PRDCT_GNRTR_CREATE_CLIP.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", listItem);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1111,7 +1081,6 @@ namespace SoldeMex
         public void UpdateProductsGenerationStatus(string QName, SoldeMex.ProductInfo productItem, bool status)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             // Declared outside the try block and set in both branches below, so the body always
@@ -1135,7 +1104,7 @@ namespace SoldeMex
                 }
 
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", productItem);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1161,7 +1130,6 @@ namespace SoldeMex
         public void RequestCurrentDCIStatefromDB(string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1169,7 +1137,7 @@ namespace SoldeMex
                 int messageType = (int)DBAccessInfoRequestMessageType.DB_IR_DIRECTOR_GET_DCS_INFO;
                 string messageLabel = DBAccessInfoRequestMessageType.DB_IR_DIRECTOR_GET_DCS_INFO.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", OBJECT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1195,7 +1163,6 @@ namespace SoldeMex
         public void SendPartialCCTelemetryData(string QName, string Data)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1203,7 +1170,7 @@ namespace SoldeMex
                 int messageType = (int)ChannelProcessingMessageType.CHAN_PROCESS_TELEMETRY_FROM_FILE;
                 string messageLabel = ChannelProcessingMessageType.CHAN_PROCESS_TELEMETRY_FROM_FILE.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", OBJECT_PARAMETER_VALUE_NOT_USED);
                 // The telemetry data goes as text in "infoString". Any format in the text is left
                 // to the receiver.
@@ -1231,7 +1198,6 @@ namespace SoldeMex
         public void SendDirectorCommandProcessTranscodeJobMsg(object ChannelInfo, string DirectorSrvcCMDQName)
         {
             string ErrMessage = "";
-            string QName = DirectorSrvcCMDQName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1239,7 +1205,7 @@ namespace SoldeMex
                 int messageType = (int)DirectorCommandType.DIRECTOR_COMMAND_PROCESS_TRANSCODE_JOB;
                 string messageLabel = DirectorCommandType.DIRECTOR_COMMAND_PROCESS_TRANSCODE_JOB.ToString();
                 // Message body
-                hashtable.Add("queueName", QName);
+                hashtable.Add("queueName", DirectorSrvcCMDQName);
                 hashtable.Add("objectInfo", ChannelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1253,7 +1219,7 @@ namespace SoldeMex
             catch (System.Exception ex)
             {
                 ErrMessage = string.Format("'{0}-{1}', Error: '{2}', Private Queue: '{3}' on '{4}' computer.", EVENTLOG_SOURCE, "SendDirectorCommandProcessTranscodeJobMsg",
-                ex.Message, QName, MachineName);
+                ex.Message, DirectorSrvcCMDQName, MachineName);
                 SoldeMex.EventLoggerHelper.LogEventError(EVENTLOG_SOURCE, ErrMessage);
             }
         }
@@ -1265,7 +1231,6 @@ namespace SoldeMex
         public void SendDirectorServiceResourcesMonitoringInfo(SoldeMex.ServiceInfo serviceInfo, string QName, string AverageCPU)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1275,7 +1240,7 @@ namespace SoldeMex
                 int messageType = (int)ServiceControlMessageACKType.SERVICE_CONTROL_RESOURCES_INFO;
                 string messageLabel = ServiceControlMessageACKType.SERVICE_CONTROL_RESOURCES_INFO.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", serviceInfo);
                 hashtable.Add("infoString", AverageCPU);
                 hashtable.Add("messageType", messageType);
@@ -1301,7 +1266,6 @@ namespace SoldeMex
         public void SendTranscoderProcessAIJob(object ChannelInfo, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1309,7 +1273,7 @@ namespace SoldeMex
                 int messageType = (int)TrnscoderMessageType.TRNSCDR_PROCESS_ASSET_INGEST_JOB;
                 string messageLabel = TrnscoderMessageType.TRNSCDR_PROCESS_ASSET_INGEST_JOB.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", ChannelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1335,7 +1299,6 @@ namespace SoldeMex
         public void SendReprocessAIJobFFMPEGCodecWMV1Message(SoldeMex.RawFileInfo ChannelInfo, string QName)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1343,7 +1306,7 @@ namespace SoldeMex
                 int messageType = (int)TrnscoderMessageType.TRNSCDR_REPROCESS_AI_JOB_FFMPEG_WMV1;
                 string messageLabel = TrnscoderMessageType.TRNSCDR_REPROCESS_AI_JOB_FFMPEG_WMV1.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", ChannelInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
@@ -1368,7 +1331,6 @@ namespace SoldeMex
         public void SendUpdateDBWithChunksWMVCreatedMessage(string QName, object JobInfo)
         {
             string ErrMessage = "";
-            string Qname = QName;
             string MachineName = System.Environment.MachineName;
             Hashtable hashtable = new Hashtable();
             try
@@ -1376,7 +1338,7 @@ namespace SoldeMex
                 int messageType = (int)DBAccessInfoUpdateMessageType.DB_IU_TRNSCDR_WMV_CREATED;
                 string messageLabel = DBAccessInfoUpdateMessageType.DB_IU_TRNSCDR_WMV_CREATED.ToString();
                 // Message body
-                hashtable.Add("queueName", Qname);
+                hashtable.Add("queueName", QName);
                 hashtable.Add("objectInfo", JobInfo);
                 hashtable.Add("infoString", TEXT_PARAMETER_VALUE_NOT_USED);
                 hashtable.Add("messageType", messageType);
