@@ -20,7 +20,7 @@ namespace SoldeMex
 		internal void SendServiceControlMessageTemplate(Hashtable inputParameters)
 		{
 			string _errMsg = "";
-			string parentFunction = "SendServiceControlMessageTemplate";
+			string localFunctionName = "SendServiceControlMessageTemplate";
 			string computerName = Environment.MachineName;
 			string queueName = "";
 			Object objectInfo = null;
@@ -28,7 +28,7 @@ namespace SoldeMex
 			int messageType = 0;
 			string messageLabel = "";
 			int systemsServiceID = 0;
-			string _parentFunction = "";
+			string parentFunction = "";
 
 			try{
 				#region gather parameters
@@ -41,7 +41,7 @@ namespace SoldeMex
 				if (inputParameters.ContainsKey("messageType")) messageType= Convert.ToInt32( inputParameters["messageType"]);
 				if (inputParameters.ContainsKey("messageLabel")) messageLabel= inputParameters["messageLabel"].ToString();
 				if (inputParameters.ContainsKey("systemsServiceID")) systemsServiceID= Convert.ToInt32( inputParameters["systemsServiceID"]);
-				if (inputParameters.ContainsKey("parentFunction")) _parentFunction= inputParameters["parentFunction"].ToString();
+				if (inputParameters.ContainsKey("parentFunction")) parentFunction= inputParameters["parentFunction"].ToString();
 				#endregion
 				
 				try{
@@ -80,12 +80,12 @@ namespace SoldeMex
 					}
 				}catch(MessageQueueException ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}catch(Exception ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}
@@ -103,13 +103,13 @@ namespace SoldeMex
 			string _errMsg = "";
 			// This name is written into the log, and unlike the other methods it does not match
 			// the method name. Search logs for "MonitorStatsMessage".
-			string parentFunction = "MonitorStatsMessage";
+			string localFunctionName = "MonitorStatsMessage";
 			string computerName = Environment.MachineName;
 			string queueName = "";
 			Object channelInfo = null;
 			int messageType = 0;
 			string messageLabel = "";
-			string _parentFunction = "";
+			string parentFunction = "";
 
 			try{
 				#region gather parameters
@@ -117,7 +117,7 @@ namespace SoldeMex
 				if (inputParameters.ContainsKey("channelInfo")) channelInfo= inputParameters["channelInfo"];
 				if (inputParameters.ContainsKey("messageType")) messageType= Convert.ToInt32( inputParameters["messageType"]);
 				if (inputParameters.ContainsKey("messageLabel")) messageLabel= inputParameters["messageLabel"].ToString();
-				if (inputParameters.ContainsKey("parentFunction")) _parentFunction= inputParameters["parentFunction"].ToString();
+				if (inputParameters.ContainsKey("parentFunction")) parentFunction= inputParameters["parentFunction"].ToString();
 				#endregion
 				
 				try{
@@ -141,12 +141,12 @@ namespace SoldeMex
 					}
 				}catch(MessageQueueException ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}', Error: '{5}', Queue: '{6}' from '{7}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, ex.Message, queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, ex.Message, queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}catch(Exception ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}', Error: '{5}', Queue: '{6}' from '{7}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, ex.Message, queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, ex.Message, queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}
@@ -162,7 +162,7 @@ namespace SoldeMex
 		internal void SendChannelProcessingMessageTemplate( Hashtable inputParameters)
 		{
 			string _errMsg = "";
-			string parentFunction = "SendChannelProcessingMessageTemplate";
+			string localFunctionName = "SendChannelProcessingMessageTemplate";
 			string computerName = Environment.MachineName;
 			string queueName = "";
 			Object objectInfo = null;
@@ -170,7 +170,7 @@ namespace SoldeMex
 			int messageType = 0;
 			string messageLabel = "";
 			int systemsServiceID = 0;
-			string _parentFunction = "";
+			string parentFunction = "";
 
 			try{
 				#region gather parameters
@@ -180,7 +180,7 @@ namespace SoldeMex
 				if (inputParameters.ContainsKey("messageType")) messageType= Convert.ToInt32( inputParameters["messageType"]);
 				if (inputParameters.ContainsKey("messageLabel")) messageLabel= inputParameters["messageLabel"].ToString();
 				if (inputParameters.ContainsKey("systemsServiceID")) systemsServiceID= Convert.ToInt32( inputParameters["systemsServiceID"]);
-				if (inputParameters.ContainsKey("parentFunction")) _parentFunction= inputParameters["parentFunction"].ToString();
+				if (inputParameters.ContainsKey("parentFunction")) parentFunction= inputParameters["parentFunction"].ToString();
 				#endregion
 				try{
 					using (MessageQueue queue = QManager.OpenQueue(queueName))
@@ -204,12 +204,12 @@ namespace SoldeMex
 					}
 				}catch(MessageQueueException ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}catch(Exception ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}
@@ -225,7 +225,7 @@ namespace SoldeMex
 		internal void SendGUICommandMessageTemplate( Hashtable inputParameters)
 		{
 			string _errMsg = "";
-			string parentFunction = "SendGUICommandMessageTemplate";
+			string localFunctionName = "SendGUICommandMessageTemplate";
 			string computerName = Environment.MachineName;
 			string queueName = "";
 			Object objectInfo = null;
@@ -233,7 +233,7 @@ namespace SoldeMex
 			int messageType = 0;
 			string messageLabel = "";
 			int systemsServiceID = 0;
-			string _parentFunction = "";
+			string parentFunction = "";
 
 			try{
 				#region gather parameters
@@ -243,7 +243,7 @@ namespace SoldeMex
 				if (inputParameters.ContainsKey("messageType")) messageType= Convert.ToInt32( inputParameters["messageType"]);
 				if (inputParameters.ContainsKey("messageLabel")) messageLabel= inputParameters["messageLabel"].ToString();
 				if (inputParameters.ContainsKey("systemsServiceID")) systemsServiceID= Convert.ToInt32( inputParameters["systemsServiceID"]);
-				if (inputParameters.ContainsKey("parentFunction")) _parentFunction= inputParameters["parentFunction"].ToString();
+				if (inputParameters.ContainsKey("parentFunction")) parentFunction= inputParameters["parentFunction"].ToString();
 				#endregion
 				try{
 					using (MessageQueue queue = QManager.OpenQueue(queueName))
@@ -267,12 +267,12 @@ namespace SoldeMex
 					}
 				}catch(MessageQueueException ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}catch(Exception ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}
@@ -287,7 +287,7 @@ namespace SoldeMex
 		internal void SendDBA_InfoMessageTemplate( Hashtable inputParameters)
 		{
 			string _errMsg = "";
-			string parentFunction = "SendDBA_InfoMessageTemplate";
+			string localFunctionName = "SendDBA_InfoMessageTemplate";
 			string computerName = Environment.MachineName;
 			string queueName = "";
 			Object objectInfo = null;
@@ -295,7 +295,7 @@ namespace SoldeMex
 			int messageType = 0;
 			string messageLabel = "";
 			int systemsServiceID = 0;
-			string _parentFunction = "";
+			string parentFunction = "";
 
 			try{
 				#region gather parameters
@@ -305,7 +305,7 @@ namespace SoldeMex
 				if (inputParameters.ContainsKey("messageType")) messageType= Convert.ToInt32( inputParameters["messageType"]);
 				if (inputParameters.ContainsKey("messageLabel")) messageLabel= inputParameters["messageLabel"].ToString();
 				if (inputParameters.ContainsKey("systemsServiceID")) systemsServiceID= Convert.ToInt32( inputParameters["systemsServiceID"]);
-				if (inputParameters.ContainsKey("parentFunction")) _parentFunction= inputParameters["parentFunction"].ToString();
+				if (inputParameters.ContainsKey("parentFunction")) parentFunction= inputParameters["parentFunction"].ToString();
 				#endregion
 				try{
 					using (MessageQueue queue = QManager.OpenQueue(queueName))
@@ -329,12 +329,12 @@ namespace SoldeMex
 					}
 				}catch(MessageQueueException ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}catch(Exception ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}
@@ -350,7 +350,7 @@ namespace SoldeMex
 		internal void SendPrdctGnrtrCmdCntrlMessageTemplate( Hashtable inputParameters)
 		{
 			string _errMsg = "";
-			string parentFunction = "SendPrdctGnrtrCmdCntrlMessageTemplate";
+			string localFunctionName = "SendPrdctGnrtrCmdCntrlMessageTemplate";
 			string computerName = Environment.MachineName;
 			string queueName = "";
 			Object objectInfo = null;
@@ -358,7 +358,7 @@ namespace SoldeMex
 			int messageType = 0;
 			string messageLabel = "";
 			int systemsServiceID = 0;
-			string _parentFunction = "";
+			string parentFunction = "";
 
 			try{
 				#region gather parameters
@@ -368,7 +368,7 @@ namespace SoldeMex
 				if (inputParameters.ContainsKey("messageType")) messageType= Convert.ToInt32( inputParameters["messageType"]);
 				if (inputParameters.ContainsKey("messageLabel")) messageLabel= inputParameters["messageLabel"].ToString();
 				if (inputParameters.ContainsKey("systemsServiceID")) systemsServiceID= Convert.ToInt32( inputParameters["systemsServiceID"]);
-				if (inputParameters.ContainsKey("parentFunction")) _parentFunction= inputParameters["parentFunction"].ToString();
+				if (inputParameters.ContainsKey("parentFunction")) parentFunction= inputParameters["parentFunction"].ToString();
 				#endregion
 				try{
 					using (MessageQueue queue = QManager.OpenQueue(queueName))
@@ -392,12 +392,12 @@ namespace SoldeMex
 					}
 				}catch(MessageQueueException ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}catch(Exception ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}
@@ -413,7 +413,7 @@ namespace SoldeMex
 		internal void SendGenericServiceCommanddMessage( Hashtable inputParameters)
 		{
 			string _errMsg = "";
-			string parentFunction = "SendGenericServiceCommanddMessage";
+			string localFunctionName = "SendGenericServiceCommanddMessage";
 			string computerName = Environment.MachineName;
 			string queueName = "";
 			Object objectInfo = null;
@@ -421,7 +421,7 @@ namespace SoldeMex
 			int messageType = 0;
 			string messageLabel = "";
 			int systemsServiceID = 0;
-			string _parentFunction = "";
+			string parentFunction = "";
 
 			try{
 				#region gather parameters
@@ -431,7 +431,7 @@ namespace SoldeMex
 				if (inputParameters.ContainsKey("messageType")) messageType= Convert.ToInt32( inputParameters["messageType"]);
 				if (inputParameters.ContainsKey("messageLabel")) messageLabel= inputParameters["messageLabel"].ToString();
 				if (inputParameters.ContainsKey("systemsServiceID")) systemsServiceID= Convert.ToInt32( inputParameters["systemsServiceID"]);
-				if (inputParameters.ContainsKey("parentFunction")) _parentFunction= inputParameters["parentFunction"].ToString();
+				if (inputParameters.ContainsKey("parentFunction")) parentFunction= inputParameters["parentFunction"].ToString();
 				#endregion
 				try{
 					using (MessageQueue queue = QManager.OpenQueue(queueName))
@@ -457,12 +457,12 @@ namespace SoldeMex
 					}
 				}catch(MessageQueueException ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}catch(Exception ex){
 					_errMsg = string.Format( "'{0}-{1}' from '{2}' parent function. MessageLabel: '{3}', MessageType: '{4}',  InfoString: '{5}', Error: '{6}',  ServiceID: '{7}', Queue: '{8}' from '{9}' computer.",
-						_localClassName, parentFunction, _parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
+						_localClassName, localFunctionName, parentFunction, messageLabel, messageType, infoString, ex.Message, systemsServiceID.ToString(), queueName, computerName);
 
 					EventLoggerHelper.LogEventError( EVENTLOG_SOURCE, _errMsg );
 				}
