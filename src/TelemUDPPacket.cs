@@ -323,7 +323,7 @@ namespace SoldeMex
             /// so any field still null throws here.
             /// </summary>
             public bool IsValid() {
-            	bool bContinue = false;
+            	bool isValid = false;
             	
             	// Ta and Sa are checked as latitude, which must be 8 characters. To and So are
             	// checked as longitude, which must be 9 characters.
@@ -331,9 +331,9 @@ namespace SoldeMex
             		 ||(CoordinateHelper.IsValidRawDDMMSS(Sa, CoordinateType.Latitude) && CoordinateHelper.IsValidRawDDMMSS(So, CoordinateType.Longitude) && !VT.Contains("NCC"))) )//sensor can still move to aquire a valid lock on coordinates
             	{
 
-            		bContinue = true;
+            		isValid = true;
             	}
-            	return bContinue;
+            	return isValid;
             }
         /// <summary>
         /// Fills this instance from the raw packet text and returns the same instance. Keys that
