@@ -181,14 +181,14 @@ namespace SoldeMex
         /// <returns></returns>
         public string GetChunkFilePath(string fileName)
         {
-            string file_name = string.Empty;
+            string file_path = string.Empty;
             // The result keeps the trailing backslash, so a file name can be appended directly.
             // For example, "D:\\rec\\x.raw" gives "D:\\rec\\". With no backslash the result is "".
             int delim = fileName.LastIndexOf("\\");
             delim++;
-            file_name = fileName.Substring(0, delim);
+            file_path = fileName.Substring(0, delim);
 
-            return file_name;
+            return file_path;
         }
 
 
