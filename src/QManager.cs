@@ -10,11 +10,6 @@ namespace SoldeMex
         #region Variables
 
         /// <summary>
-        /// Prefix part for format name.
-        /// </summary>
-        private static string _formatNameDirectOSMSMQPathPrefix = "FormatName:DIRECT=OS:.\\Private$\\";
-
-        /// <summary>
         /// The path to the queue representing the location of the local computer
         /// </summary>
         private static string _msmqLocalPathPrefix = ".\\PRIVATE$\\";
